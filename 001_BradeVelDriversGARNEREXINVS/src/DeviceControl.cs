@@ -12,7 +12,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 	/// <summary>
 	/// GARNEREX_INVS 用の DeviceControl の概要の説明です。
 	/// </summary>
-	public class DeviceControl : BradeVel.BaseClasses.EditDriver.DeviceControl {
+	public class DeviceControl : BradeVel.Drivers.GARNEREX_MPES.DeviceControl {
 		private System.ComponentModel.IContainer components;
 		public System.Windows.Forms.TextBox EditAddress;
 		private System.Windows.Forms.Button bnDetails;
