@@ -1236,6 +1236,7 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 							// 文字列長が0以上であれば表示させる
 							if (strDevice != null && strDevice != "")
 							{
+								ComboDeviceType.Text = strDevice;	// デバイスタイプを設定
 								switch(strDevice)
 								{
 									case "COM_I/O_S":
@@ -1276,7 +1277,6 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 
 								}
 
-								ComboDeviceType.Text = strDevice;	// デバイスタイプを設定
 								// The shown part is the address stripped of its type prefix and,
 								// for the COM and SDA types, of the module and circuit parts.
 								// Worked number: for "COM_S" the prefix is 5 characters plus 9
