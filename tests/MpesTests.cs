@@ -21,11 +21,11 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal("0000", word.Text("EditAddress"));
 				word.Click("BtnClr", "Btn1", "Btn2");
 				word.Get<TextBox>("EditAddress").Select(1, 0);
-				word.Click("BtnA");
-				Assert.Equal("1A2", word.Text("EditAddress"));
+				word.Click("BtnA", "BtnB");
+				Assert.Equal("1AB2", word.Text("EditAddress"));
 				word.Click("BtnEnt");
 				Assert.True(word.Closed);
-				Assert.Equal("MW01A2", word["dev,address"]);
+				Assert.Equal("MW1AB2", word["dev,address"]);
 			}
 			using (Screen bit = Open("guibitdevice", "dev,model=0", "GARNEREX_MPES_STATUS_ALARMCODE=0", "dev,address=SB12AF"))
 			{
