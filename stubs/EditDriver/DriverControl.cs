@@ -112,8 +112,12 @@ namespace BradeVel.BaseClasses.EditDriver
 			{
 				// A number box saves the number its text gives, within its range.
 				if (number != null)
+				{
 					SetNumber(number, number.Text);
-				m_api[key] = number != null ? number.Value.ToString() : control.Text;
+					m_api[key] = number.Value.ToString();
+				}
+				else
+					m_api[key] = control.Text;
 			}
 			else if (m_api[key] != null)
 			{
