@@ -88,7 +88,7 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal("30", node["[node],StaNo"]);
 
 				node.Click("bnDefault");
-				Assert.Equal(-1, series.SelectedIndex);
+				Assert.Equal(0, series.SelectedIndex);
 				Assert.Equal(1, station.Value);
 			}
 		}

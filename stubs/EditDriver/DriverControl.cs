@@ -135,7 +135,8 @@ namespace BradeVel.BaseClasses.EditDriver
 				number.Value = Math.Min(Math.Max(value, number.Minimum), number.Maximum);
 		}
 
-		// Puts every exchanged control back to the value it had when the screen was built.
+		// Puts every exchanged control back to the value it had when the screen was built; a combo
+		// that had no selection then goes to its first item.
 		public void SetDefaultValue(bool bRefresh)
 		{
 			foreach (KeyValuePair<Control, object> entry in m_Defaults)
@@ -143,7 +144,10 @@ namespace BradeVel.BaseClasses.EditDriver
 				if (entry.Key is RadioButton)
 					((RadioButton)entry.Key).Checked = (bool)entry.Value;
 				else if (entry.Key is ComboBox)
-					((ComboBox)entry.Key).SelectedIndex = (int)entry.Value;
+				{
+					ComboBox combo = (ComboBox)entry.Key;
+					combo.SelectedIndex = (int)entry.Value >= 0 ? (int)entry.Value : Math.Min(0, combo.Items.Count - 1);
+				}
 				else if (entry.Key is NumericUpDown)
 					((NumericUpDown)entry.Key).Value = (decimal)entry.Value;
 				else
