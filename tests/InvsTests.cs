@@ -68,6 +68,13 @@ namespace BradeVel.Drivers.Tests
 				timeout.Text = "1270";
 				port.Control.UpdateData(true);
 				Assert.Equal("127", port["[sio],timeout"]);
+
+				timeout.Text = "";
+				port.Get<NumericUpDown>("udRetry").Text = "";
+				port.Get<NumericUpDown>("udTxWait").Text = "";
+				Assert.Equal(0u, port.Control.UpdateData(true));
+				Assert.Equal(new[] { "127", "2", "0" },
+					new[] { port["[sio],timeout"], port["[sio],retry"], port["[sio],txwait"] });
 			}
 		}
 
@@ -266,6 +273,25 @@ namespace BradeVel.Drivers.Tests
 					word.Click("bnDetails");
 				Assert.Equal(new[] { 1, 4, 5, 1, 1, 1 }, found);
 				Assert.Equal(new[] { "Information", "Warning" }, boxes.Titles);
+			}
+			// A bit search that matches no row whole selects the one row with the same first four
+			// characters, here after the selected row.
+			using (Screen bit = Open("guibitdevice", "dev,model=0", "dev,address=0001.0"))
+			{
+				int found = -1;
+				Windows boxes = null;
+				using (new Windows(dialog =>
+				{
+					using (boxes = new Windows())
+					{
+						In<TextBox>(dialog, "tbSearch").Text = "0021.5";
+						In<Button>(dialog, "btSearch").PerformClick();
+					}
+					found = In<ListBox>(dialog, "lbSignalName").SelectedIndex;
+				}))
+					bit.Click("bnDetails");
+				Assert.Equal(8, found);
+				Assert.Empty(boxes.Titles);
 			}
 		}
 	}

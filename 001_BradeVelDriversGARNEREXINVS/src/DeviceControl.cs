@@ -203,10 +203,11 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 						DefCode = 2;
 
 					if(m_api.GetDefaultAddress(Model,DefCode,ref StrArray) == 0
-					&& m_api.DeviceItemToString(Model,StrArray,ref DevAdr,fusecheck) == 0) {
+					&& m_api.DeviceItemToString(Model,StrArray,ref DevAdr,fusecheck) == 0
+					&& DevAdr != (string)m_api["dev,address"]) {
 						m_api["dev,address"] = DevAdr;
-						// The recursion ends once the default address loads successfully. If it
-						// still fails, the next pass hits GetDefaultAddress again.
+						// The recursion runs only while the stored address is not yet the
+						// default, so a default that fails to load ends it with an error.
 						return DoDataExchange(bSave);
 					}
 				}

@@ -246,11 +246,12 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 			iFixedDistance = ct2Location.Y - ct1Location.Y - lbSignalName.Height; 
 					   
             
+			StreamReader sr = null;
 			try
             {
 				// Any exception here, including a missing file, ends loading silently. Rows added
 				// so far stay, and bRePaint stays false.
-				StreamReader sr = File.OpenText(controls1.path);
+				sr = File.OpenText(controls1.path);
 				string str;
 				string strTagName = null; 
 				string strDataEnd = null; 
@@ -274,7 +275,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 	            {}
 
 				int i, IndexOffset, iCount;
-			    while ((str = sr.ReadLine ()) != strDataEnd)
+			    while ((str = sr.ReadLine ()) != null && str != strDataEnd)
 				{
 					IndexOffset = 0;
 					while ((i = str.IndexOf ("\t", IndexOffset)) >= 0)
@@ -305,6 +306,10 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 				bRePaint = true;
 			}
 			catch {}
+			finally
+			{
+				if (sr != null) sr.Close ();
+			}
 		}
 
 		private void lb_SelectedIndexChange(object sender, System.EventArgs e)
@@ -433,7 +438,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 			string str;
 
 			// Counts rows checked across wraps; the loop ends once it reaches Items.Count. With 10
-			// rows and row 6 selected, it checks 7 to 9, then 0 to 9.
+			// rows and row 6 selected, it checks 7 to 9, then 0 to 6.
 			int iLoopCount = 0;
 			int iLine = -1;
 
@@ -450,7 +455,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 			do
 			{
 				// When you have the current arm, you gave the 1st row next row & when you don't have the current arm, you searched with the 1st row 
-				for (int i = iLine + 1; i < lbSignalName.Items.Count; i++)
+				for (int i = iLine + 1; i < lbSignalName.Items.Count && iLoopCount < lbSignalName.Items.Count; i++)
 				{
 					iLoopCount++;
 					str = lbSignalName.Items[i].ToString ();

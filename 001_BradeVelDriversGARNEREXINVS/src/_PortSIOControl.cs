@@ -100,11 +100,10 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 			DDX_Radio(bSave,"rdFlowEr",String.Format("[sio],{0}","flow"),"4");
 
 			NumericUpDown numTimeout = (NumericUpDown)ControlGet("udTimeout");
-			// Only three digits are accepted, so text of four or more characters reverts to the
-			// last accepted value. UInt32.Parse throws on empty or non-numeric text.
-			if (numTimeout.Text.Length < 4) { //３桁まで入力可能
-				UInt32 icheck;
-				icheck=UInt32.Parse(numTimeout.Text);
+			// Only three digits are accepted, so text of four or more characters, or text that is
+			// not a number such as an empty box, reverts to the last accepted value.
+			UInt32 icheck;
+			if (numTimeout.Text.Length < 4 && UInt32.TryParse(numTimeout.Text, out icheck)) { //３桁まで入力可能
 				// The timeout must be 1 to 127. Outside that range it reverts only when saving.
 				if((bSave) && ((icheck > 127)||(icheck <1 ))){
 					numTimeout.Text = this.decTimeoutOldVal.ToString();
@@ -123,9 +122,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 			NumericUpDown numRetry = (NumericUpDown)ControlGet("udRetry");
 			// Retry and send delay follow the same three-digit and revert rule, with an upper
 			// limit of 255.
-			if (numRetry.Text.Length < 4) { //３桁まで入力可能
-				UInt32 icheck;
-				icheck=UInt32.Parse(numRetry.Text);
+			if (numRetry.Text.Length < 4 && UInt32.TryParse(numRetry.Text, out icheck)) { //３桁まで入力可能
 				if((bSave) && ((icheck>255)||(icheck<0))){
 					numRetry.Text = this.decRetryOldVal.ToString();
 					numRetry.Value = this.decRetryOldVal;
@@ -141,9 +138,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 
 
 			NumericUpDown numTxWait = (NumericUpDown)ControlGet("udTxWait");
-			if (numTxWait.Text.Length < 4) { //３桁まで入力可能
-				UInt32 icheck;
-				icheck=UInt32.Parse(numTxWait.Text);
+			if (numTxWait.Text.Length < 4 && UInt32.TryParse(numTxWait.Text, out icheck)) { //３桁まで入力可能
 				if((bSave) && ((icheck>255)||(icheck<0))){
 					numTxWait.Text = this.decTxWaitOldVal.ToString();
 					numTxWait.Value = this.decTxWaitOldVal;
