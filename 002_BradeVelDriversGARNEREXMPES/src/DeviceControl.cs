@@ -1305,12 +1305,13 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 					// Reached when there is no stored address, it does not parse, or its kind is
 					// not in m_Tbl. The default for the group's device class is then used.
 					if ((m_api.GetDefaultAddress(usModel,type,ref item) == 0) &&	// 指定デバイスクラスの省略時アドレス
-						(m_api.DeviceItemToString(usModel,item,ref strAddress,bBit) == 0))
+						(m_api.DeviceItemToString(usModel,item,ref strAddress,bBit) == 0) &&
+						(strAddress != (string)m_api["dev,address"]))
 					{
 						m_api["dev,address"] = strAddress;								// とりあえずデバイスをセットして，
 						// After the default address is stored, the load runs once more so it is
-						// shown through the normal path. If that address still fails to parse, the
-						// method recurses again.
+						// shown through the normal path. If the default itself fails to load, the
+						// stored address already equals it and the method returns the error.
 						return DoDataExchange( bSave );									// 再帰コール
 					}
 				}
