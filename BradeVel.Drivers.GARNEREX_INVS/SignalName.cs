@@ -24,7 +24,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		private System.Windows.Forms.Button btSelect;
 		private System.Windows.Forms.Button btCancle;
 
-		private DeviceControl controls1 = new DeviceControl();
+		private DeviceControl deviceControl = new DeviceControl();
 
 		private int iWindowWidth;
 		private int iWindowHeight;
@@ -34,9 +34,9 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		{
 			InitializeComponent();
 			
-			controls1 = ctr;
+			deviceControl = ctr;
 
-			oldstrAddress = controls1.EditAddress.Text;
+			oldstrAddress = deviceControl.EditAddress.Text;
 
 			m_resxString = new ResourceManager("BradeVel.Drivers.GARNEREX_INVS.String", System.Reflection.Assembly.GetExecutingAssembly());
 			ControlInitialize();
@@ -241,9 +241,9 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 
 			iWindowWidth = this.Width;
 			iWindowHeight = this.Height;
-			Point ct1Location = lbSignalName.Location;  
-			Point ct2Location = btSelect.Location;  
-			iFixedDistance = ct2Location.Y - ct1Location.Y - lbSignalName.Height; 
+			Point listLocation = lbSignalName.Location;  
+			Point selectLocation = btSelect.Location;  
+			iFixedDistance = selectLocation.Y - listLocation.Y - lbSignalName.Height; 
 					   
             
 			StreamReader sr = null;
@@ -251,12 +251,12 @@ namespace BradeVel.Drivers.GARNEREX_INVS
             {
 				// Any exception here, including a missing file, ends loading silently. Rows added
 				// so far stay, and bRePaint stays false.
-				sr = File.OpenText(controls1.path);
+				sr = File.OpenText(deviceControl.path);
 				string str;
 				string strTagName = null; 
 				string strDataEnd = null; 
 
-				if (controls1.BitFlag)
+				if (deviceControl.BitFlag)
 				{
 					strTagName = "[SigData]-B";
 					strDataEnd = "[SigDataEnd]-B";
@@ -293,11 +293,8 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 				}
 				sr.Close ();
 
-				string str1;
-				str1 = controls1.EditAddress.Text;
-
 				// If the previous setup reference address exists in the list 
-				if (!SearchIdentifer (str1, true))
+				if (!SearchIdentifer (deviceControl.EditAddress.Text, true))
 				{
 					// The cursor focus control
 					lbSignalName.SelectedIndex = 0;
@@ -322,7 +319,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 			string SelectItem = lbSignalName.SelectedItem.ToString ();
 			string result = string.Empty;
 
-			if (controls1.BitFlag)
+			if (deviceControl.BitFlag)
 			{
 				// the bit device is selected
 				if (SelectItem.Substring (4, 1) == ".")           
@@ -339,11 +336,11 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 				result = SelectItem.Substring (0, 4);
 			}
 			// Bit reflection 
-			controls1.EditAddress.Text = result;
+			deviceControl.EditAddress.Text = result;
 			// Forcer replacement
-			controls1.Invalidate();
+			deviceControl.Invalidate();
 			// Screen update
-			controls1.Update();
+			deviceControl.Update();
 		}
 
 		private void btSelect_Click(object sender, System.EventArgs e)
@@ -377,13 +374,13 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		private void btCancle_Click(object sender, System.EventArgs e)
 		{
 			// First subject device condition 
-			controls1.EditAddress.Text = oldstrAddress;
+			deviceControl.EditAddress.Text = oldstrAddress;
 
 			// Forcer replacement
-			controls1.Invalidate();
+			deviceControl.Invalidate();
 
 			// Screen update
-			controls1.Update();
+			deviceControl.Update();
 
 			// Title closing display 
 			this.Close();
@@ -480,7 +477,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 					}
 
 					// Register it because of potential when it is the bit device & when you are not able to find flush & there are many matches  // Start 
-					if (controls1.BitFlag && strKeyWord.Length >= 4 && str.Length >= 4 && strKeyWord.Substring (0, 4) == str.Substring (0, 4))
+					if (deviceControl.BitFlag && strKeyWord.Length >= 4 && str.Length >= 4 && strKeyWord.Substring (0, 4) == str.Substring (0, 4))
 					{
 						iBitLine = i;
 						iBitCount++;
@@ -564,15 +561,15 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 			lbSignalName.Height = lbSignalName.Height + Height - iWindowHeight;
 
 			//Retouch the list of change height 
-			Point ct1Location = lbSignalName.Location;  
-			Point ct2Location = btSelect.Location;  
-			int resizeFlame = ct2Location.Y - ct1Location.Y - lbSignalName.Height; 
+			Point listLocation = lbSignalName.Location;  
+			Point selectLocation = btSelect.Location;  
+			int resizeDistance = selectLocation.Y - listLocation.Y - lbSignalName.Height; 
 
 			// Keeps the gap between the list and the buttons from dropping below the one measured
 			// at load.
-			if (resizeFlame < iFixedDistance)
+			if (resizeDistance < iFixedDistance)
 			{ 
-				lbSignalName.Height = ct2Location.Y - ct1Location.Y - iFixedDistance; 
+				lbSignalName.Height = selectLocation.Y - listLocation.Y - iFixedDistance; 
 			}
 
 			// The next resize measures its change from this size.
