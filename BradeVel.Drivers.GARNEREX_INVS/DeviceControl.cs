@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
 using System.IO;
+using BradeVel.BaseClasses.EditDriver.Interface;
 
 namespace BradeVel.Drivers.GARNEREX_INVS {
 	/// <summary>
@@ -130,8 +131,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 				return 0xffffffff;
 
 			try {
-				object objModel = m_api["dev,model"];
-				UInt16 Model = Convert.ToUInt16(objModel);
+				UInt16 Model = Convert.ToUInt16(m_api["dev,model"]);
 				String DevAdr;
 				UInt16 Code;
 				String TypeString;
@@ -196,11 +196,11 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 					// the model's default for the group.
 					Byte DefCode;
 					if(Group == "guidsystemdevice")
-						DefCode = 0;
+						DefCode = (Byte)EditAddressData.eDEVICE_SYSTEM;
 					else if(Group == "guibitdevice")
-						DefCode = 1;
+						DefCode = (Byte)EditAddressData.eDEVICE_BIT;
 					else
-						DefCode = 2;
+						DefCode = (Byte)EditAddressData.eDEVICE_WORD;
 
 					if(m_api.GetDefaultAddress(Model,DefCode,ref StrArray) == 0
 					&& m_api.DeviceItemToString(Model,StrArray,ref DevAdr,fusecheck) == 0
@@ -218,8 +218,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 		}
 
 		private void bnDetails_Click(object sender, System.EventArgs e) {
-			object objModel = m_api["dev,model"];
-			UInt16 Model = Convert.ToUInt16(objModel);
+			UInt16 Model = Convert.ToUInt16(m_api["dev,model"]);
 			Byte[] StrArray = null;
 			String DevAdr = null;
 
@@ -251,7 +250,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 			//      SDFファイルの取得
 			//------------------------------
 			string file= String.Empty;
-			String[] file231 = {
+			String[] sdfFiles = {
 								  "Varispeed F7.sdf",				//forF7
 								  "Varispeed G7.sdf",				//forG7
 								  "VS mini J7.sdf",					//forJ7
@@ -263,10 +262,10 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 								  "J1000.sdf",						//forJ1000
 							  };
 
-			// The model number indexes file231, so entries must stay in model order. A model
+			// The model number indexes sdfFiles, so entries must stay in model order. A model
 			// outside the table leaves the name empty, and the path then points at the directory.
-			if(Model < file231.Length)
-				file = file231[Model];
+			if(Model < sdfFiles.Length)
+				file = sdfFiles[Model];
 
 			Assembly asm = Assembly.GetAssembly(this.GetType());
 			path = String.Format("{0}{1}",Path.GetDirectoryName(asm.Location),Path.DirectorySeparatorChar);
