@@ -967,7 +967,7 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 			// カーソル位置を取得
 			int nEselStart		= EditAddress.SelectionStart;
 			int nEselLength		= EditAddress.SelectionLength;
-			string buffAdress	= EditAddress.Text.ToString();
+			string buffAdress	= EditAddress.Text;
 
 			// 反転しているかをみて、文字列を削除するか選択する
 			// 文字数０でカーソル位置が先頭の場合は元の文字列を表示
@@ -1004,7 +1004,7 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 			// カーソル位置を取得
 			int nEselStart		= EditAddress.SelectionStart;
 			int nEselLength		= EditAddress.SelectionLength;
-			string buffAdress	= EditAddress.Text.ToString();
+			string buffAdress	= EditAddress.Text;
 
 			// 反転しているかをみて、文字列を削除するか選択する
 			if(nEselLength > 0)
@@ -1161,8 +1161,7 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 			try			// 2008/08/20
 			{
 				// [デバイスモデル]
-				Object obj = m_api["dev,model"];
-				usModel = Convert.ToUInt16( obj );
+				usModel = Convert.ToUInt16( m_api["dev,model"] );
 
 				if (bSave)							// [EditAddress->COM]
 				{
@@ -1227,11 +1226,9 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 							index = Convert.ToInt32(item[2]);
 							string strDevice = (string)m_Tbl[index];
 							// ワードデバイスの判別
-							UInt16 start1 = item[4];
-							start1 |= (UInt16)( ((UInt16)item[5]) << 8);
-							UInt16 end1 = item[7];
-							UInt16 cir1 = item[6];
-							UInt16 length1 = 0;
+							UInt16 module = item[7];
+							UInt16 circuit = item[6];
+							UInt16 prefixLength = 0;
 
 							// 文字列長が0以上であれば表示させる
 							if (strDevice != null && strDevice != "")
@@ -1248,13 +1245,13 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 										cbDEVICE.Enabled	= true;
 										// This byte is used directly as the module index. It must
 										// be 0 or 1 to match the two items just added.
-										cbDEVICE.SelectedIndex = end1;
+										cbDEVICE.SelectedIndex = module;
 
 										cbCIR.Enabled		= true;
 										// The circuit byte is one-based while the combo index is
 										// zero-based. Circuit 1 selects index 0.
-										cbCIR.SelectedIndex = cir1-1;
-										length1 += 9;
+										cbCIR.SelectedIndex = circuit-1;
+										prefixLength += 9;
 
 										break;
 
@@ -1264,10 +1261,10 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 										cbDEVICE.Items.Add("SVB");
 										cbDEVICE.Items.Add("SVA");
 										cbDEVICE.Enabled	= true;
-										cbDEVICE.SelectedIndex = end1;
+										cbDEVICE.SelectedIndex = module;
 										cbCIR.Enabled		= true;
-										cbCIR.SelectedIndex = cir1-1;
-										length1 += 7;
+										cbCIR.SelectedIndex = circuit-1;
+										prefixLength += 7;
 
 										break;
 
@@ -1283,7 +1280,7 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 								// more, so 14 characters are cut from the front. For "SDA" it is 3
 								// plus 7, so 10. Keep these counts in step with the format that is
 								// built on save.
-								EditAddress.Text = strAddress.Substring(strDevice.Length + length1);		// 先頭を削ってアドレスを設定
+								EditAddress.Text = strAddress.Substring(strDevice.Length + prefixLength);		// 先頭を削ってアドレスを設定
 								return 0;					// 正常リターン
 							}
 						}
@@ -1341,7 +1338,7 @@ namespace BradeVel.Drivers.GARNEREX_MPES
 					cbDEVICE.Enabled	= true;
 					cbDEVICE.SelectedIndex = 0;
 
-					// Circuits 1 to 16 are offered. Index 0 is circuit 1, matching the "cir1-1"
+					// Circuits 1 to 16 are offered. Index 0 is circuit 1, matching the "circuit-1"
 					// mapping on load.
 					for(	long i = 1; i < 17 ; i++)
 					{
