@@ -24,7 +24,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
             this.InitializeComponent();
             // Title keys must match the keys used in DoDataExchange, "[node],model" and
             // "[node],StaNo", so each stored value is labelled with its caption.
-            this.m_TitleTbl[string.Format("[node],{0}", "model")] = this.lbInvertorModel.Text;
+            this.m_TitleTbl["[node],model"] = this.lbInvertorModel.Text;
             this.m_TitleTbl[string.Format("[node],{0}", this.DefSlaveAddress)] = this.lbSlaveAddress.Text;
         }
 
@@ -126,7 +126,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
             // The nine stored codes "0".."8" pair by position with the nine cbSeries items, so
             // adding, removing or reordering an item in the resources must change this array to
             // match.
-            this.DDX_Combo(bSave, this.cbSeries, string.Format("[node],{0}", "model"), new string[] { "0", "1", "2", "3", "4", "5", "6", "7", "8" });
+            this.DDX_Combo(bSave, this.cbSeries, "[node],model", new string[] { "0", "1", "2", "3", "4", "5", "6", "7", "8" });
             // The stored address stays within 1..255 because udSlaveAddr clamps to its Minimum and
             // Maximum.
             this.DDX_Text(bSave, this.udSlaveAddr, string.Format("[node],{0}", this.DefSlaveAddress));

@@ -84,20 +84,20 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 		}
 
 		public override uint DoDataExchange(bool bSave) {
-			DDX_Radio(bSave,"rdRS232c",String.Format("[sio],{0}","siotype"),"1");
-			DDX_Radio(bSave,"rdRS422_2",String.Format("[sio],{0}","siotype"),"2");
-			DDX_Radio(bSave,"rdRS422_4",String.Format("[sio],{0}","siotype"),"4");
+			DDX_Radio(bSave,"rdRS232c","[sio],siotype","1");
+			DDX_Radio(bSave,"rdRS422_2","[sio],siotype","2");
+			DDX_Radio(bSave,"rdRS422_4","[sio],siotype","4");
 
-			DDX_Combo(bSave,"cbSpeed",String.Format("[sio],{0}","speed"),new String[]{
+			DDX_Combo(bSave,"cbSpeed","[sio],speed",new String[]{
 																	"0024","0048","0096","0192","0384","0576","1152"});
-			DDX_Radio(bSave,"rdLength8",String.Format("[sio],{0}","length"),"2");
-			DDX_Radio(bSave,"rdParityNone",String.Format("[sio],{0}","parity"),"1");
-			DDX_Radio(bSave,"rdParityEven",String.Format("[sio],{0}","parity"),"2");
-			DDX_Radio(bSave,"rdParityOdd",String.Format("[sio],{0}","parity"),"4");
-			DDX_Radio(bSave,"rdStop1",String.Format("[sio],{0}","stop"),"1");
-			DDX_Radio(bSave,"rdStop2",String.Format("[sio],{0}","stop"),"2");
-			DDX_Radio(bSave,"rdFlowNone",String.Format("[sio],{0}","flow"),"1");
-			DDX_Radio(bSave,"rdFlowEr",String.Format("[sio],{0}","flow"),"4");
+			DDX_Radio(bSave,"rdLength8","[sio],length","2");
+			DDX_Radio(bSave,"rdParityNone","[sio],parity","1");
+			DDX_Radio(bSave,"rdParityEven","[sio],parity","2");
+			DDX_Radio(bSave,"rdParityOdd","[sio],parity","4");
+			DDX_Radio(bSave,"rdStop1","[sio],stop","1");
+			DDX_Radio(bSave,"rdStop2","[sio],stop","2");
+			DDX_Radio(bSave,"rdFlowNone","[sio],flow","1");
+			DDX_Radio(bSave,"rdFlowEr","[sio],flow","4");
 
 			NumericUpDown numTimeout = (NumericUpDown)ControlGet("udTimeout");
 			// Only three digits are accepted, so text of four or more characters, or text that is
@@ -114,7 +114,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 				numTimeout.Value = this.decTimeoutOldVal;
 			}
 
-			DDX_Text(bSave, numTimeout, String.Format("[sio],{0}","timeout"));
+			DDX_Text(bSave, numTimeout, "[sio],timeout");
 
 			// Whatever value survives the checks becomes the new fallback for the next exchange.
 			this.decTimeoutOldVal = numTimeout.Value;
@@ -132,7 +132,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 				numRetry.Value = this.decRetryOldVal;
 			}
 
-			DDX_Text(bSave, numRetry, String.Format("[sio],{0}","retry"));
+			DDX_Text(bSave, numRetry, "[sio],retry");
 
 			this.decRetryOldVal = numRetry.Value;
 
@@ -148,7 +148,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS {
 				numTxWait.Value = this.decTxWaitOldVal;
 			}
 
-			DDX_Text(bSave, numTxWait, String.Format("[sio],{0}","txwait"));
+			DDX_Text(bSave, numTxWait, "[sio],txwait");
 
 			this.decTxWaitOldVal = numTxWait.Value;
 
