@@ -12,7 +12,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 	/// </summary>
 	public class SignalName : System.Windows.Forms.Form
 	{
-        // Signal name explanation-ListBox
+        // List of the signal names and their descriptions
         private System.Windows.Forms.ListBox lbSignalName;
         private string oldstrAddress;
 		public ResourceManager m_resxString;
@@ -225,7 +225,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		//						ControlInitialize
 		//
 		//	[ Content ] 
-		//		Controls start the setting of the contents. 
+		//		Loads the signal list and selects the current address. 
 		//	[ Argument ] 
 		//		I none, O none 
 		//	[ Output buffer ] 
@@ -267,7 +267,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 					strDataEnd = "[SigDataEnd]";
                 }
 
-                // A character string up to the tag name 
+                // The lines before the start tag 
                 string line;
                 // Skips every line up to the start tag; without the tag this reaches the end of
                 // the file.
@@ -293,10 +293,10 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 				}
 				sr.Close ();
 
-				// If the previous setup reference address exists in the list 
+				// Selects the row of the address already set, if the list has it 
 				if (!SearchIdentifer (deviceControl.EditAddress.Text, true))
 				{
-					// The cursor focus control
+					// Otherwise selects the first row
 					lbSignalName.SelectedIndex = 0;
 				}
 				// Lets the first paint scroll the selected row to the top.
@@ -335,9 +335,9 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 			{
 				result = SelectItem.Substring (0, 4);
 			}
-			// Bit reflection 
+			// Puts the address into the address box 
 			deviceControl.EditAddress.Text = result;
-			// Forcer replacement
+			// Redraws the screen
 			deviceControl.Invalidate();
 			// Screen update
 			deviceControl.Update();
@@ -345,10 +345,10 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 
 		private void btSelect_Click(object sender, System.EventArgs e)
 		{
-			// Input preland 
+			// Applies the selected row 
 			lb_SelectedIndexChange(sender, e);
 
-			// "Eject the signal name window
+			// Closes the signal name window
 			this.Close(); 
 		}
 
@@ -356,11 +356,11 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		{
 			bool ret;
 
-			// Input Non-existing check 
+			// Checks that search text was entered 
 			if (tbSearch.Text.Length != 0)
 			{
                 ret = SearchIdentifer(tbSearch.Text, false);
-                if (!ret)            // Message display when there is no description
+                if (!ret)            // Message when no row matches
 				{
 					MessageBox.Show(this, m_resxString.GetString ("SearchNone"), m_resxString.GetString ("TitleInfo"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -373,23 +373,22 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 
 		private void btCancle_Click(object sender, System.EventArgs e)
 		{
-			// First subject device condition 
+			// Puts back the address the dialog opened with 
 			deviceControl.EditAddress.Text = oldstrAddress;
 
-			// Forcer replacement
+			// Redraws the screen
 			deviceControl.Invalidate();
 
 			// Screen update
 			deviceControl.Update();
 
-			// Title closing display 
+			// Closes the window 
 			this.Close();
 		}
 
 		private void tbSearch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Enter key depression management 
-			// Search button excitation 
+			// The Enter key runs the search 
 			if (e.KeyCode == Keys.Return)
 			{
 				btSearch_Click(sender, e);
@@ -417,17 +416,17 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		//							SearchIdentifer
 		//
 		//	[Content]
-		//		A place to use is the explanation of the red flood relations. 
-		//		It returns true in case of designation all designated words. 
-		//		When there is no designation, it returns false expressly.
+		//		Searches the rows for the keyword and selects the first match. 
+		//		It returns true when a row is selected. 
+		//		When no row matches, it returns false.
 		//
 		// [arguments] 
-		//		Strkeyword - port prickly string to use
-		//      bInit = If true S, false You search
+		//		strKeyWord - the text to search for
+		//      bInit - true on the first load, false for a search
 		//	[Output buffer] 
 		//		Non-existent
 		//	[Value outputted after execution] 
-		//		True: The line designated for No, FALSE: Line No. that has been explained for this 
+		//		true: a row is selected, false: no row matches 
 		//
 		////////////////////////////////////////////////////////////
 		private bool SearchIdentifer (string strKeyWord, bool bInit)
@@ -445,13 +444,13 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 				iLine = lbSignalName.SelectedIndex;
 			}
 
-			// Candidate 
+			// Rows that match only by their first 4 characters 
 			int iBitCount = 0;
 			int iBitLine = 0;
 
 			do
 			{
-				// When you have the current arm, you gave the 1st row next row & when you don't have the current arm, you searched with the 1st row 
+				// From the row after the selected one, or from the first row when none is selected 
 				for (int i = iLine + 1; i < lbSignalName.Items.Count && iLoopCount < lbSignalName.Items.Count; i++)
 				{
 					iLoopCount++;
@@ -460,8 +459,8 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 					str = str.ToUpper ();
 					strKeyWord = strKeyWord.ToUpper ();
 
-					// Descriptive file length: (Signal bit/Signal word/Device code) in all
-					// Only the device code is necessary for S on initialization. 
+					// A row holds the address, the signal and its description
+					// The first load matches the address part only. 
 					if (bInit)
 					{
 						// Only the first 9 characters are matched on first load; shorter rows
@@ -471,12 +470,12 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 
 					if (str.IndexOf (strKeyWord) != -1)
 					{
-						// Setting blue 
+						// Selects the row 
 						lbSignalName.SetSelected (i, true);
 						return true;
 					}
 
-					// Register it because of potential when it is the bit device & when you are not able to find flush & there are many matches  // Start 
+					// For a bit device, remembers rows whose first 4 characters match, in case nothing matches in full 
 					if (deviceControl.BitFlag && strKeyWord.Length >= 4 && str.Length >= 4 && strKeyWord.Substring (0, 4) == str.Substring (0, 4))
 					{
 						iBitLine = i;
@@ -484,13 +483,13 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 					}
 				}
 
-				// Return to the 1st row 
+				// Wraps to the first row 
 				iLine = -1;
 
-				// Total number of row ses designated- it exits when it is over the same 
+				// Ends once every row has been checked 
 			} while (iLoopCount < lbSignalName.Items.Count);
 
-			// When there is only 1 candidate the remaining
+			// A single row matching by its first 4 characters is selected
 			if (iBitCount == 1)
 			{
 				lbSignalName.SetSelected (iBitLine, true);
@@ -514,7 +513,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		//						ReferenceSizeChange
 		//
 		//	[ Content ] 
-		//		Change the address setting of the controld contained in the meter device setting window. 
+		//		Moves and sizes the dialog's controls when its size changes. 
 		//	[ Argument ] 
 		//		Non-existent
 		//	[ Output buffer ] 
@@ -560,7 +559,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
             lbSignalName.Width = lbSignalName.Width + Width - iWindowWidth;
 			lbSignalName.Height = lbSignalName.Height + Height - iWindowHeight;
 
-			//Retouch the list of change height 
+			//Adjusts the list's height 
 			Point listLocation = lbSignalName.Location;  
 			Point selectLocation = btSelect.Location;  
 			int resizeDistance = selectLocation.Y - listLocation.Y - lbSignalName.Height; 
