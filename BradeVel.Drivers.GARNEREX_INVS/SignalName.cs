@@ -24,7 +24,7 @@ namespace BradeVel.Drivers.GARNEREX_INVS
 		private System.Windows.Forms.Button btSelect;
 		private System.Windows.Forms.Button btCancle;
 
-		private DeviceControl deviceControl = new DeviceControl();
+		private DeviceControl deviceControl;
 
 		private int iWindowWidth;
 		private int iWindowHeight;
